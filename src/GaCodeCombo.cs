@@ -1,8 +1,5 @@
-using Microsoft;
-using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Data;
 using System.Data.OleDb;
