@@ -86,14 +86,7 @@ namespace MyControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_DtsGakubu1 != null)
-                {
-                }
-
                 _DtsGakubu1 = value;
-                if (_DtsGakubu1 != null)
-                {
-                }
             }
         }
 
@@ -135,14 +128,7 @@ namespace MyControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_odaGakubu != null)
-                {
-                }
-
                 _odaGakubu = value;
-                if (_odaGakubu != null)
-                {
-                }
             }
         }
 
@@ -155,14 +141,7 @@ namespace MyControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_OleDbSelectCommand1 != null)
-                {
-                }
-
                 _OleDbSelectCommand1 = value;
-                if (_OleDbSelectCommand1 != null)
-                {
-                }
             }
         }
 
@@ -200,14 +179,7 @@ namespace MyControl
             [MethodImpl(MethodImplOptions.Synchronized)]
             set
             {
-                if (_odcGakubu != null)
-                {
-                }
-
                 _odcGakubu = value;
-                if (_odcGakubu != null)
-                {
-                }
             }
         }
 
