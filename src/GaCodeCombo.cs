@@ -42,7 +42,7 @@ namespace MyControl
             odcGakubu = new OleDbConnection();
             cmbGakubu = new ComboBox();
             DtsGakubu1 = new dtsGakubu();
-            ((ISupportInitialize)DtsGakubu1).BeginInit();
+            DtsGakubu1.BeginInit();
             SuspendLayout();
             //odaGakubu
             odaGakubu.SelectCommand = OleDbSelectCommand1;
@@ -67,7 +67,7 @@ namespace MyControl
             //GaCodeCombo
             Controls.AddRange(new Control[] { cmbGakubu });
             Name = "GaCodeCombo";
-            ((ISupportInitialize)DtsGakubu1).EndInit();
+            DtsGakubu1.EndInit();
             ResumeLayout(false);
 
         }
@@ -155,12 +155,12 @@ namespace MyControl
         public virtual event UserClickEventHandler UserClick
         {
             [MethodImpl(MethodImplOptions.Synchronized)]
-    add
+            add
             {
                 UserClickEvent = (UserClickEventHandler)Delegate.Combine(UserClickEvent, value);
             }
             [MethodImpl(MethodImplOptions.Synchronized)]
-    remove
+            remove
             {
                 UserClickEvent = (UserClickEventHandler)Delegate.Remove(UserClickEvent, value);
             }
@@ -260,14 +260,13 @@ namespace MyControl
         public dtsGakubu()
         {
             InitClass();
-            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler1 = new System.ComponentModel.CollectionChangeEventHandler(SchemaChanged);
-            this.Tables.CollectionChanged += schemaChangedHandler1;
-            this.Relations.CollectionChanged += schemaChangedHandler1;
+            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new System.ComponentModel.CollectionChangeEventHandler(SchemaChanged);
+            this.Tables.CollectionChanged += schemaChangedHandler;
+            this.Relations.CollectionChanged += schemaChangedHandler;
         }
 
         protected dtsGakubu(SerializationInfo info, StreamingContext context)
         {
-            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler1;
             // A null schema string means the stream held no typed schema. In that case the fixed
             // schema from InitClass is built instead.
             string strSchema = Conversions.ToString(info.GetValue("XmlSchema", typeof(string)));
@@ -308,9 +307,9 @@ namespace MyControl
             // Row data is restored only after the schema and typed table exist, so rows land in
             // GakubuDataTable.
             GetSerializationData(info, context);
-            schemaChangedHandler1 = new System.ComponentModel.CollectionChangeEventHandler(SchemaChanged);
-            this.Tables.CollectionChanged += schemaChangedHandler1;
-            this.Relations.CollectionChanged += schemaChangedHandler1;
+            System.ComponentModel.CollectionChangeEventHandler schemaChangedHandler = new System.ComponentModel.CollectionChangeEventHandler(SchemaChanged);
+            this.Tables.CollectionChanged += schemaChangedHandler;
+            this.Relations.CollectionChanged += schemaChangedHandler;
         }
 
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
