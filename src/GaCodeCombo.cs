@@ -16,10 +16,7 @@ namespace MyControl
     public class GaCodeCombo : UserControl
     {
 
-        //UserControl はコンポーネント定義を上書きします。
-        //(ここに番兵コメントがないと、コンポーネント デザイナが生成済みのコードを
-        //Dispose メソッドに挿入できません。)
-
+        //UserControl は Dispose をオーバーライドしてコンポーネント一覧をクリーンアップします。
         protected override void Dispose(bool disposing)
         {
             // Owned components are disposed only on explicit Dispose, not during finalization.
@@ -188,10 +185,10 @@ namespace MyControl
         public GaCodeCombo() : base()
         {
 
-            //この呼び出しは、Windows.Forms フォーム デザイナで必要です。
+            // The Load handler is attached before InitializeComponent runs. That order does not
+            // matter, because the data is not filled until the control is first shown.
             Load += new EventHandler(GaCodeCombo_Load);
-            // The Load handler is attached before InitializeComponent runs. That order only
-            // matters because the data is not filled until the control is first shown.
+            //この呼び出しは、Windows.Forms フォーム デザイナで必要です。
             InitializeComponent();
 
         }
@@ -205,7 +202,6 @@ namespace MyControl
 
         }
 
-        //UserControl は Dispose をオーバーライドしてコンポーネント一覧をクリーンアップします。
         private System.ComponentModel.IContainer components;
 
         private void cmbGakubu_SelectedIndexChanged(object sender, EventArgs e)
